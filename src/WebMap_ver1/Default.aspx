@@ -1,0 +1,42 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Default.aspx.cs" Inherits="BingMapProjectBetaVersion.Default" %>
+<%@ Register TagPrefix="uc" TagName="huongdan" Src="~/huongdan.ascx" %>
+<%@ Register TagPrefix="uc" TagName="lienhe" Src="~/lienhe.ascx" %>
+<%@ Register TagPrefix="uc" TagName="didong" Src="~/didong.ascx" %>
+<!DOCTYPE html>
+<html>
+<head>
+    <meta charset="utf-8" />
+    <title>WebMap</title>
+    <style>
+        #tabs div { display: inline-block; }
+        #left { float: left; width: 200px; }
+        #mapDiv { margin-left: 210px; width: 600px; height: 400px; }
+    </style>
+</head>
+<body id="body" runat="server">
+    <form id="form1" runat="server">
+        <div id="tabs">
+            <asp:Panel ID="pn_tabmenutd" runat="server"><asp:ImageButton ID="td" runat="server" AlternateText="Tìm đường" OnClick="td_Click" /></asp:Panel>
+            <asp:Panel ID="pn_tabmenutt_hover" runat="server"><asp:ImageButton ID="tt_hover" runat="server" AlternateText="[Tra từ]" /></asp:Panel>
+            <asp:Panel ID="pn_tabmenutd_hover" runat="server"><asp:ImageButton ID="td_hover" runat="server" AlternateText="[Tìm đường]" /></asp:Panel>
+            <asp:Panel ID="pn_tabmenutt" runat="server"><asp:ImageButton ID="tt" runat="server" AlternateText="Tra từ" OnClick="tt_Click" /></asp:Panel>
+            <asp:ImageButton ID="lookup" runat="server" AlternateText="Tra cứu" OnClick="LookUp_Click" />
+        </div>
+        <div id="left">
+            <asp:Panel ID="pnLeftMenu2" runat="server">
+                <asp:Panel ID="pnLeftMenu" runat="server">
+                    <asp:LinkButton ID="lbtnDuongDi2" runat="server" Text="Đường đi" OnClick="duongdi_Click" /><br />
+                    <asp:LinkButton ID="lbtnDiDong2" runat="server" Text="Di động" OnClick="didong_Click" /><br />
+                    <asp:LinkButton ID="lbtnHuongDan2" runat="server" Text="Hướng dẫn" OnClick="huongdan_Click" /><br />
+                    <asp:LinkButton ID="lbtnLienHe2" runat="server" Text="Liên hệ" OnClick="lienhe_Click" />
+                </asp:Panel>
+            </asp:Panel>
+            <uc:huongdan ID="tabhuongdan" runat="server" />
+            <uc:lienhe ID="tablienhe" runat="server" />
+            <uc:didong ID="tabdidong" runat="server" />
+        </div>
+        <div id="mapDiv"></div>
+        <asp:Panel ID="pnFootertd" runat="server">WebMap</asp:Panel>
+    </form>
+</body>
+</html>
