@@ -15,11 +15,16 @@
 </head>
 <body id="body" runat="server">
     <form id="form1" runat="server">
+        <% string tab = Session["MenuTab"] as string ?? strMenuTabSearch;
+           string left = Session["LeftMenu"] as string ?? strLeftMenuSearch; %>
         <div id="tabs">
+            <% if (tab != "td") { %>
             <asp:Panel ID="pn_tabmenutd" runat="server"><asp:ImageButton ID="td" runat="server" AlternateText="Tìm đường" OnClick="td_Click" /></asp:Panel>
             <asp:Panel ID="pn_tabmenutt_hover" runat="server"><asp:ImageButton ID="tt_hover" runat="server" AlternateText="[Tra từ]" /></asp:Panel>
+            <% } else { %>
             <asp:Panel ID="pn_tabmenutd_hover" runat="server"><asp:ImageButton ID="td_hover" runat="server" AlternateText="[Tìm đường]" /></asp:Panel>
             <asp:Panel ID="pn_tabmenutt" runat="server"><asp:ImageButton ID="tt" runat="server" AlternateText="Tra từ" OnClick="tt_Click" /></asp:Panel>
+            <% } %>
             <asp:ImageButton ID="lookup" runat="server" AlternateText="Tra cứu" OnClick="LookUp_Click" />
         </div>
         <div id="left">
@@ -31,12 +36,12 @@
                     <asp:LinkButton ID="lbtnLienHe2" runat="server" Text="Liên hệ" OnClick="lienhe_Click" />
                 </asp:Panel>
             </asp:Panel>
-            <uc:huongdan ID="tabhuongdan" runat="server" />
-            <uc:lienhe ID="tablienhe" runat="server" />
-            <uc:didong ID="tabdidong" runat="server" />
+            <% if (left == "huongdan") { %><uc:huongdan ID="tabhuongdan" runat="server" /><% } %>
+            <% if (left == "lienhe") { %><uc:lienhe ID="tablienhe" runat="server" /><% } %>
+            <% if (left == "didong") { %><uc:didong ID="tabdidong" runat="server" /><% } %>
         </div>
         <div id="mapDiv"></div>
-        <asp:Panel ID="pnFootertd" runat="server">WebMap</asp:Panel>
+        <% if (tab == "td") { %><asp:Panel ID="pnFootertd" runat="server">WebMap</asp:Panel><% } %>
     </form>
 </body>
 </html>

@@ -53,7 +53,7 @@ namespace BingMapProjectBetaVersion
             {
                 Session["CheckLookUp"] = "";
             }
-            Response.Redirect("DefaultU.aspx");
+            Response.Redirect("Default.aspx");
         }
 
         protected void duongdi_Click(object sender, EventArgs e)
