@@ -7,6 +7,7 @@
 <head>
     <meta charset="utf-8" />
     <title>WebMap</title>
+    <script type="text/javascript" src="<%= System.Web.Configuration.WebConfigurationManager.AppSettings["MapsApi"] %>"></script>
     <style>
         #tabs div { display: inline-block; }
         #left { float: left; width: 200px; }
