@@ -16,6 +16,14 @@ namespace BingMapProjectBetaVersion.Tests
             Assert.Contains("function initialize()", html);
         }
 
+        [Fact]
+        public async Task MapPageLoadsTheMapsApiFromItsSetting()
+        {
+            var client = site.Client();
+            Assert.Contains("<script type=\"text/javascript\" src=\"/stubs/gmaps.js\">", await client.GetStringAsync("Default.aspx"));
+            Assert.Contains("function GMap2(div)", await client.GetStringAsync("stubs/gmaps.js"));
+        }
+
         [Theory]
         [InlineData("Admin/LoginUI.aspx")]
         [InlineData("Admin/AdminUI.aspx")]
