@@ -14,6 +14,7 @@ namespace BingMapProjectBetaVersion.Tests
             var html = await site.Client().GetStringAsync("Default.aspx");
             Assert.Contains("<body id=\"body\" onload=\"initialize()\" onunload=\"GUnload()\">", html);
             Assert.Contains("function initialize()", html);
+            Assert.Contains("var location = new GLatLng(centerLatitude, centerLongitude);", html);
         }
 
         [Fact]

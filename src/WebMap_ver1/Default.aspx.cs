@@ -92,7 +92,7 @@ namespace BingMapProjectBetaVersion
                                     function initialize() {
                                         if (GBrowserIsCompatible()) {
                                             map = new GMap2(document.getElementById('mapDiv'));
-                                            var location = new GLatLng(37.4419, -122.1419);                                         
+                                            var location = new GLatLng(centerLatitude, centerLongitude);                                         
                                             map.setCenter(location, startZoom);
                                             //allow the user to click the map to create a marker
                                             GEvent.addListener(map, 'click', function (overlay, latlng) {
