@@ -83,7 +83,7 @@ namespace BingMapProjectBetaVersion
 
         public string Script()
         {
-            string script1a = @"<script language='JavaScript'> 
+            string mapScriptStart = @"<script language='JavaScript'> 
                                     var centerLatitude = 10.779622500015304;
                                     var centerLongitude = 106.68488502502441;
                                     var startZoom = 13;
@@ -102,7 +102,7 @@ namespace BingMapProjectBetaVersion
                                             GEvent.addListener(map, 'click', function (overlay, latlng) {
                                                 map.openInfoWindow(latlng, document.createTextNode(latlng.lat()+';'+latlng.lng()));
                                             });";
-            string script2 = @"GEvent.addListener(map, 'click', function(overlay, latlng) {
+            string lookUpScript = @"GEvent.addListener(map, 'click', function(overlay, latlng) {
                                               var lat = latlng.lat();
                                               var lon = latlng.lng();
                                               var latOffset = 0.01;
@@ -121,7 +121,7 @@ namespace BingMapProjectBetaVersion
                                               ], '#f33f00', 5, 1, '#ff0000', 0.2);
                                               map.addOverlay(polygon);
                                             });";
-            string script1b = @"map.setUIToDefault();
+            string mapScriptEnd = @"map.setUIToDefault();
                                         }
                                     }
                                     window.onload = init();
@@ -132,11 +132,11 @@ namespace BingMapProjectBetaVersion
             string checkLookUp = Session["CheckLookup"] as string;
             if (!(checkLookUp == "" || checkLookUp == null))
             {
-                returnScript = script1a + script2 + script1b;
+                returnScript = mapScriptStart + lookUpScript + mapScriptEnd;
             }
             else
             {
-                returnScript = script1a + script1b;
+                returnScript = mapScriptStart + mapScriptEnd;
             }
             return returnScript;
         }
