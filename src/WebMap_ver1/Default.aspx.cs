@@ -128,17 +128,15 @@ namespace BingMapProjectBetaVersion
                                     window.onunload = GUnload();
                            </script>";
 
-            string returnScript = "";
             string checkLookUp = Session["CheckLookup"] as string;
             if (!(checkLookUp == "" || checkLookUp == null))
             {
-                returnScript = mapScriptStart + lookUpScript + mapScriptEnd;
+                return mapScriptStart + lookUpScript + mapScriptEnd;
             }
             else
             {
-                returnScript = mapScriptStart + mapScriptEnd;
+                return mapScriptStart + mapScriptEnd;
             }
-            return returnScript;
         }
     }
 }
