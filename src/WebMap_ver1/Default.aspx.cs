@@ -128,7 +128,7 @@ namespace BingMapProjectBetaVersion
                                     window.onunload = GUnload();
                            </script>";
 
-            string checkLookUp = Session["CheckLookup"] as string;
+            string checkLookUp = Session["CheckLookUp"] as string;
             if (!(checkLookUp == "" || checkLookUp == null))
             {
                 return mapScriptStart + lookUpScript + mapScriptEnd;
